@@ -45,6 +45,7 @@ namespace win10settings
             this.Size = new Size(850, 600);
             fontSettings();
             setTheme();
+            centerParent();
             generalInit();
             initOk = true;
             infoAndHelpMenu.Visible = false;

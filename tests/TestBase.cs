@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using NUnit.Framework;
+
+namespace win10settings.Tests
+{
+    /// <summary>
+    /// Each test starts from the registry values Windows has, default settings, no language file
+    /// and a shown Form1; HOME of the run (set by the test command) keeps all of it apart.
+    /// </summary>
+    public class TestBase
+    {
+        protected Form1 form1;
+        protected string tempDir;
+        internal static Properties.Settings savedSettings = Properties.Settings.Default;
+
+        [SetUp]
+        public void baseSetUp()
+        {
+            tempDir = Path.Combine(Path.GetTempPath(), "win10settings-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tempDir);
+            LangClass.languageFileFullPath = Path.Combine(tempDir, "win10settings_lang.txt");
+            RegistryKey personalize = Registry.CurrentUser.CreateSubKey(FormPersonalise.keyNamePersonalize);
+            personalize.SetValue("AppsUseLightTheme", 1, RegistryValueKind.DWord);
+            personalize.SetValue("EnableTransparency", 1, RegistryValueKind.DWord);
+            personalize.SetValue("SystemUsesLightTheme", 1, RegistryValueKind.DWord);
+            personalize.SetValue("ColorPrevalence", 0, RegistryValueKind.DWord);
+            Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\DWM", "ColorPrevalence", 0, RegistryValueKind.DWord);
+            Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").DeleteValue("win10settings", false);
+            savedSettings.Reset();
+            form1 = new Form1();
+            form1.Show();
+            Application.DoEvents();
+        }
+
+        [TearDown]
+        public void baseTearDown()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            DictClass.langDict.Clear();
+            Directory.Delete(tempDir, true);
+        }
+
+        protected static T find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        protected ToolStripMenuItem menuItem(string name)
+        {
+            return (ToolStripMenuItem)form1.ContextMenuStrip.Items.Find(name, true).Single();
+        }
+
+        protected FormPersonalise openPersonalise()
+        {
+            find<RadioButton>(form1, "rbClassicPersonalisation").PerformClick();
+            Application.DoEvents();
+            return (FormPersonalise)Application.OpenForms["FormPersonalise"];
+        }
+
+        /// <summary>
+        /// Answers the next modal window: once a window other than the given ones is shown,
+        /// answer runs on it, as a user's click would.
+        /// </summary>
+        protected static void whenShown(Action<Form> answer)
+        {
+            var known = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !known.Contains(f));
+                if (shown == null) return;
+                timer.Stop();
+                answer(shown);
+            };
+            timer.Start();
+        }
+
+        protected static void clickButton(Form form, string text)
+        {
+            allControls(form).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> allControls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (Control child in allControls(control)) yield return child;
+            }
+        }
+    }
+}
