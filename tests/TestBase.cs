@@ -51,7 +51,18 @@ namespace win10settings.Tests
 
         protected ToolStripMenuItem menuItem(string name)
         {
-            return (ToolStripMenuItem)form1.ContextMenuStrip.Items.Find(name, true).Single();
+            return menuItem(form1.ContextMenuStrip.Items, name);
+        }
+
+        protected static ToolStripMenuItem menuItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (item.Name == name) return (ToolStripMenuItem)item;
+                ToolStripMenuItem found = item is ToolStripMenuItem ? menuItem(((ToolStripMenuItem)item).DropDownItems, name) : null;
+                if (found != null) return found;
+            }
+            return null;
         }
 
         protected FormPersonalise openPersonalise()
