@@ -33,5 +33,27 @@ namespace win10settings.Tests
             Assert.AreEqual("Own text", rbClassic.Text);
             Assert.AreEqual("Own mode", gbAppMode.Text);
         }
+
+        [Test]
+        public void textFallsBackAndOriginalIsKeptOnce()
+        {
+            DictClass.langDict["Search"] = "Keresés";
+            Assert.AreEqual("Keresés", LangClass.getTextFromDict("Search"));
+            Assert.AreEqual("Delete Search", LangClass.getTextFromDict("DeleteSearch"));
+            Assert.AreEqual("noSuchKey", LangClass.getTextFromDict("noSuchKey"));
+
+            Form form = new Form();
+            Button button = new Button();
+            button.Name = "testOnceButton";
+            button.Text = "First";
+            form.Controls.Add(button);
+            LangClass.applyLangDict(form);
+            Assert.AreEqual("First", DictClass.langDictOrig["testOnceButton"]);
+            button.Text = "Second";
+            LangClass.applyLangDict(form);
+            Assert.AreEqual("First", DictClass.langDictOrig["testOnceButton"]);
+            Assert.AreEqual("First", button.Text);
+            form.Dispose();
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NUnit.Framework;
@@ -20,6 +22,7 @@ namespace win10settings.Tests
         [SetUp]
         public void baseSetUp()
         {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             tempDir = Path.Combine(Path.GetTempPath(), "win10settings-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(tempDir);
             LangClass.languageFileFullPath = Path.Combine(tempDir, "win10settings_lang.txt");
@@ -73,36 +76,53 @@ namespace win10settings.Tests
         }
 
         /// <summary>
-        /// Answers the next modal window: once a window other than the given ones is shown,
-        /// answer runs on it, as a user's click would.
+        /// Runs open, which shows a modal window, and answers that window with answer once it is
+        /// shown, as a user would; a failure inside answer is thrown here.
         /// </summary>
-        protected static void whenShown(Action<Form> answer)
+        protected static void modal(Action open, Action<Form> answer)
         {
             var known = Application.OpenForms.Cast<Form>().ToList();
-            var timer = new Timer();
+            Exception error = null;
+            bool answered = false;
+            var timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
                 Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !known.Contains(f));
                 if (shown == null) return;
                 timer.Stop();
-                answer(shown);
+                answered = true;
+                try { answer(shown); }
+                catch (Exception ex) { error = ex; shown.Dispose(); }
             };
             timer.Start();
+            open();
+            timer.Dispose();
+            if (error != null) throw error;
+            Assert.IsTrue(answered, "no window was shown");
         }
 
-        protected static void clickButton(Form form, string text)
-        {
-            allControls(form).OfType<Button>().First(b => b.Text == text).PerformClick();
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> allControls(Control parent)
+        protected static bool clickButton(Control parent, string text)
         {
             foreach (Control control in parent.Controls)
             {
-                yield return control;
-                foreach (Control child in allControls(control)) yield return child;
+                if (control is Button && control.Text == text)
+                {
+                    ((Button)control).PerformClick();
+                    return true;
+                }
+                if (clickButton(control, text)) return true;
             }
+            return false;
+        }
+
+        /// <summary>
+        /// Answers a file dialog with a path typed into its file name box.
+        /// </summary>
+        protected static void chooseFile(Form dialog, string path, string button)
+        {
+            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            clickButton(dialog, button);
         }
     }
 }
