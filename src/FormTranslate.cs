@@ -240,8 +240,8 @@ namespace win10settings
                 int id = 30;
                 dataGridView1.Columns[imageIndex].Width = id;
                 // The original column is narrowed by a further image-column width to leave room
-                // for the vertical scroll bar. Example: client width 834 gives 402 for original
-                // and 402 for edit, 30 for the image, 834 in all.
+                // for the vertical scroll bar. Example: client width 834 gives 372 for original
+                // and 402 for edit, 30 for the image, 804 in all.
                 dataGridView1.Columns[origIndex].Width = ((this.ClientSize.Width - id) / 2) - id;
                 dataGridView1.Columns[editIndex].Width = (this.ClientSize.Width - id) / 2;
             }
