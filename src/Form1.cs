@@ -38,8 +38,9 @@ namespace win10settings
             // The language items are the first DictClass keys, numbered in that order.
             for (int i = 0; i < languageCount; i++)
             {
-                var item = new ToolStripMenuItem(DictClass.langDictOrig.ElementAt(i).Value);
-                item.Name = DictClass.langDictOrig.ElementAt(i).Key;
+                var language = DictClass.langDictOrig.ElementAt(i);
+                var item = new ToolStripMenuItem(language.Value);
+                item.Name = language.Key;
                 item.Tag = i;
                 languageMenu.DropDownItems.Insert(i, item);
             }
@@ -48,8 +49,8 @@ namespace win10settings
 
             Theme.setFontSize(this);
             Theme.setForm(this);
+            // contextMenuStrip1 is the menu bar item's drop-down, so this themes it too.
             Theme.setMenuTheme(menuStrip1);
-            Theme.setMenuTheme(contextMenuStrip1);
             try { autostartMenu.Checked = ClassAutostart.getAutostartInit(); }
             catch (Exception ex) { FormMessage.ExceptionTextOut(ex); }
         }
