@@ -192,16 +192,18 @@ namespace win10settings
                 }
 
                 string value = group.Tag.ToString();
-                var reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyNamePersonalize, true);
-
-                if (reg.GetValue(value) == null)
+                string result;
+                using (var reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyNamePersonalize, true))
                 {
-                    // A missing value is created as DWORD 1 before reading, so the radio tagged
-                    // "1" is selected.
-                    int DWORDvalue = 1;
-                    reg.SetValue(value, DWORDvalue, Microsoft.Win32.RegistryValueKind.DWord);
+                    if (reg.GetValue(value) == null)
+                    {
+                        // A missing value is created as DWORD 1 before reading, so the radio tagged
+                        // "1" is selected.
+                        int DWORDvalue = 1;
+                        reg.SetValue(value, DWORDvalue, Microsoft.Win32.RegistryValueKind.DWord);
+                    }
+                    result = reg.GetValue(value).ToString();
                 }
-                string result = reg.GetValue(value).ToString();
 
                 if (result != "0" && result != "1") throw new Exception();//value not DWORD
 
@@ -225,10 +227,12 @@ namespace win10settings
                 string index = rb.Tag.ToString();
                 string value = ((GroupBox)rb.Parent).Tag.ToString();
 
-                var reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyNamePersonalize, true);
-                // The handler runs for each radio whose check changes and writes that sender's
-                // Tag. SetValue converts the string "0" or "1" to a DWORD.
-                reg.SetValue(value, index, Microsoft.Win32.RegistryValueKind.DWord);
+                using (var reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyNamePersonalize, true))
+                {
+                    // The handler runs for each radio whose check changes and writes that sender's
+                    // Tag. SetValue converts the string "0" or "1" to a DWORD.
+                    reg.SetValue(value, index, Microsoft.Win32.RegistryValueKind.DWord);
+                }
                 // With autoTheme on, an app mode change reapplies this form's theme through
                 // Form1.checkAutoMode.
                 if((rb == rbAppDark || rb == rbAppLight) && savedSettings.autoTheme)

@@ -483,7 +483,7 @@ namespace win10settings
             }
         }
 
-        private void saveCurrentToFile()
+        private bool saveCurrentToFile()
         {
             var sb = new System.Text.StringBuilder(10 * 1000);
             string key = "";
@@ -512,10 +512,10 @@ namespace win10settings
                 {
                 }
             }
-            backupCurrentAndSaveToFile(sb.ToString());
+            return backupCurrentAndSaveToFile(sb.ToString());
         }
 
-        private void backupCurrentAndSaveToFile(string textToSave)
+        private bool backupCurrentAndSaveToFile(string textToSave)
         {
             try
             {
@@ -529,20 +529,23 @@ namespace win10settings
                     string strDateTime = fileInfo.LastWriteTime.ToString(dateTimeToFileNameString);
                     string newName = fileInfo.DirectoryName + @"\" + name + "-" + strDateTime + fileInfo.Extension;
                     // If a backup with the same timestamp already exists, Move throws and the new
-                    // text is not written at all; the error is only shown.
+                    // text is not written at all; the error is shown and false returned.
                     File.Move(LangClass.languageFileFullPath, newName);
                 }
                 File.WriteAllText(LangClass.languageFileFullPath, textToSave, System.Text.Encoding.UTF8);
+                return true;
             }
             catch (Exception ex)
             {
                 FormMessage.ExceptionTextOut(ex);
+                return false;
             }
         }
 
         private void saveMenu_Click(object sender, EventArgs e)
         {
-            saveCurrentToFile();
+            // A failed save keeps Save enabled, so closing still asks about the edits.
+            if (!saveCurrentToFile()) return;
             saveMenu.Enabled = false;
             saveAndApplyMenu.Enabled = false;
         }
@@ -654,8 +657,7 @@ namespace win10settings
 
         private void saveAndApplyMenu_Click(object sender, EventArgs e)
         {
-            saveCurrentToFile();
-            this.DialogResult = DialogResult.OK;
+            if (saveCurrentToFile()) this.DialogResult = DialogResult.OK;
         }
 
         private void closeMenu_Click(object sender, EventArgs e)
@@ -683,7 +685,12 @@ namespace win10settings
             DialogResult dr = fm.DialogResult;
             if (dr == DialogResult.Yes)
             {
-                saveCurrentToFile();
+                // A failed save keeps the form open with the edits.
+                if (!saveCurrentToFile())
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 // Cancel is returned even after saving here, so only Save and Apply reports OK to
                 // the caller.
                 this.DialogResult = DialogResult.Cancel;
@@ -925,6 +932,7 @@ namespace win10settings
                 }
                 File.WriteAllText(sfd.FileName, text);
             }
+            sfd.Dispose();
         }
 
         private void importMenu_Click(object sender, EventArgs e)

@@ -12,18 +12,20 @@ namespace win10settings
         public static bool getAutostartInit()
         {
             bool autostartStatus = false;
-            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            object regKeyValue = regKey.GetValue(Application.ProductName);
-            if (regKeyValue != null)
+            using (RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
             {
-                // An entry pointing to another path is removed, so a moved copy of the program
-                // never leaves a stale autostart entry behind.
-                if (Application.ExecutablePath == (string)regKeyValue) autostartStatus = true;
-                else
+                object regKeyValue = regKey.GetValue(Application.ProductName);
+                if (regKeyValue != null)
                 {
-                    // Passing false means a value that has vanished meanwhile does not throw.
-                    regKey.DeleteValue(Application.ProductName, false);
-                    autostartStatus = false;
+                    // An entry pointing to another path is removed, so a moved copy of the program
+                    // never leaves a stale autostart entry behind.
+                    if (Application.ExecutablePath == (string)regKeyValue) autostartStatus = true;
+                    else
+                    {
+                        // Passing false means a value that has vanished meanwhile does not throw.
+                        regKey.DeleteValue(Application.ProductName, false);
+                        autostartStatus = false;
+                    }
                 }
             }
             return autostartStatus;
@@ -31,9 +33,11 @@ namespace win10settings
 
         public static void setAutostartRegistry(bool isAutostart)
         {
-            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            if (isAutostart) regKey.SetValue(Application.ProductName, Application.ExecutablePath);
-            else regKey.DeleteValue(Application.ProductName, false);
+            using (RegistryKey regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+            {
+                if (isAutostart) regKey.SetValue(Application.ProductName, Application.ExecutablePath);
+                else regKey.DeleteValue(Application.ProductName, false);
+            }
         }
     }
 }

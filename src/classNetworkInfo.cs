@@ -143,8 +143,9 @@ namespace win10settings
             Bitmap[] bitmapArray = new Bitmap[] { Properties.Resources.downarrow, Properties.Resources.uparrow, Properties.Resources.sum, Properties.Resources.downarrow, Properties.Resources.uparrow, Properties.Resources.network_adapter, Properties.Resources.network_adapter };
             detailsMenu.DropDownItems.Clear();
 
-            // A handler is added on every rebuild, so repeated opens of the same menu stack
-            // DropDownClosed subscriptions.
+            // The handler is removed before it is added, so repeated opens of the same menu keep
+            // one DropDownClosed subscription.
+            detailsMenu.DropDownClosed -= new EventHandler(InfoMenu_DropDownClosed);
             detailsMenu.DropDownClosed += new EventHandler(InfoMenu_DropDownClosed);
             timer = new System.Windows.Forms.Timer();
             timer.Interval = 1000;
@@ -199,10 +200,14 @@ namespace win10settings
                 IPInterfaceStatistics iPInterfaceStatistics = networkInterface.GetIPStatistics();
                 long bytesReceived = iPInterfaceStatistics.BytesReceived;
                 long bytesSent = iPInterfaceStatistics.BytesSent;
-                // A counter going backwards (for example after an adapter reset) skips the tick,
-                // so no negative speed is shown.
-                if (bytesReceived < prevBytesReceived) return;
-                if (bytesSent < prevBytesSent) return;
+                // A counter going backwards (for example after an adapter reset) skips the tick
+                // and restarts the baseline there, so no negative speed is shown.
+                if (bytesReceived < prevBytesReceived || bytesSent < prevBytesSent)
+                {
+                    prevBytesReceived = bytesReceived;
+                    prevBytesSent = bytesSent;
+                    return;
+                }
 
                 bool ignoreBytes = false;
                 detailsMenu.DropDownItems[(int)InfoEnum.DataDown].Text = getFileSizeText(bytesReceived, ignoreBytes);
@@ -225,7 +230,7 @@ namespace win10settings
                     if (bytes == 0) speedUpItem.Text = nullDataText;
                     else speedUpItem.Text = getFileSizeText(bytes, true) + "/s";
                 }
-                // Only moves forward, keeping the baseline at the highest value seen.
+                // Moves forward here; only a reset above lowers the baseline.
                 if (prevBytesReceived < bytesReceived) prevBytesReceived = bytesReceived;
                 if (prevBytesSent < bytesSent) prevBytesSent = bytesSent;
             }
