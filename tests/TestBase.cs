@@ -43,6 +43,10 @@ namespace win10settings.Tests
         public void baseTearDown()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            // libgdiplus can free a font twice when the finalizer thread deletes fonts while this
+            // thread draws; the test's leftover fonts are finalized here, while nothing draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             DictClass.langDict.Clear();
             Directory.Delete(tempDir, true);
         }
