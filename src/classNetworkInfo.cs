@@ -24,10 +24,10 @@ namespace win10settings
         private static long prevBytesSent = -1;
         private static NetworkInterface networkInterface;
         private const string nullDataText = "0";
-        private const int maxFileNameLenght = 50;
-        private const long fileSize1 = 1024;
-        private static long fileSize2 = 1048576;
-        private static long fileSize3 = 1073741824;
+        private const int maxFileNameLength = 50;
+        private const long fileSizeKB = 1024;
+        private static long fileSizeMB = 1048576;
+        private static long fileSizeGB = 1073741824;
         /// <summary>
         /// Order must match both the order items are added in buildDetailsMenu and bitmapArray,
         /// because items are addressed by these values as indexes.
@@ -126,9 +126,8 @@ namespace win10settings
                 detailsMenu = sender as ToolStripMenuItem;
                 networkInterface = detailsMenu.Tag as NetworkInterface;
                 buildDetailsMenu();
-                // Item 6 is InfoEnum.Name, hidden because the parent item already shows the
-                // adapter name.
-                detailsMenu.DropDownItems[6].Visible = false;
+                // The Name item is hidden because the parent item already shows the adapter name.
+                detailsMenu.DropDownItems[(int)InfoEnum.Name].Visible = false;
             }
             catch { }
         }
@@ -245,11 +244,11 @@ namespace win10settings
         {
             string text = "";
             string bytesText = LangClass.getTextFromDict("bytes");
-            if (fileSize64 < fileSize1) text = fileSize64.ToString("N0") + " " + bytesText;
-            else if (fileSize64 < fileSize2) text = ((float)(Convert.ToSingle(fileSize64) / fileSize1)).ToString("N2") + " KB";
-            else if (fileSize64 < fileSize3) text = ((float)(Convert.ToSingle(fileSize64) / fileSize2)).ToString("N2") + " MB";
-            else text = ((float)(Convert.ToSingle(fileSize64) / fileSize3)).ToString("N2") + " GB";
-            if ((fileSize64 >= fileSize1) && (!ignoreBytes)) text += " (" + fileSize64.ToString("N0") + " " + bytesText + ")";
+            if (fileSize64 < fileSizeKB) text = fileSize64.ToString("N0") + " " + bytesText;
+            else if (fileSize64 < fileSizeMB) text = (Convert.ToSingle(fileSize64) / fileSizeKB).ToString("N2") + " KB";
+            else if (fileSize64 < fileSizeGB) text = (Convert.ToSingle(fileSize64) / fileSizeMB).ToString("N2") + " MB";
+            else text = (Convert.ToSingle(fileSize64) / fileSizeGB).ToString("N2") + " GB";
+            if ((fileSize64 >= fileSizeKB) && (!ignoreBytes)) text += " (" + fileSize64.ToString("N0") + " " + bytesText + ")";
             return text;
         }
 
@@ -259,19 +258,17 @@ namespace win10settings
         /// </summary>
         public static string cutFileName(string fileName, bool cutCenterForce = false)
         {
-            int maxFileNameLenghtDef = maxFileNameLenght;
-            if (fileName.Length > maxFileNameLenghtDef)
+            if (fileName.Length > maxFileNameLength)
             {
                 string tempFileName = fileName;
                 if (cutCenterForce)
                 {
-                    int fileNameLength = fileName.Length;
-                    int halfMaxFileNameLenghtDef = maxFileNameLenghtDef / 2;
-                    string str1 = fileName.Remove(halfMaxFileNameLenghtDef);
-                    string str2 = fileName.Remove(0, fileNameLength - halfMaxFileNameLenghtDef);
-                    fileName = str1 + "..." + str2;
+                    int halfMaxFileNameLength = maxFileNameLength / 2;
+                    string startText = fileName.Remove(halfMaxFileNameLength);
+                    string endText = fileName.Remove(0, fileName.Length - halfMaxFileNameLength);
+                    fileName = startText + "..." + endText;
                 }
-                else fileName = fileName.Remove(maxFileNameLenghtDef) + "...";
+                else fileName = fileName.Remove(maxFileNameLength) + "...";
                 // If cutting would save fewer than 3 characters the original is kept; e.g. a
                 // 52-character name cut at the centre becomes 53 long, so it stays whole.
                 if (tempFileName.Length - fileName.Length < 3) fileName = tempFileName;
