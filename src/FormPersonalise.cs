@@ -82,9 +82,9 @@ namespace win10settings
             foreach (Control item in tableLayoutPanel1.Controls)
             {
                 item.Margin = new System.Windows.Forms.Padding(0, 0, 20, 20);
-                foreach(var item2 in item.Controls)
+                foreach(Control item2 in item.Controls)
                 {
-                    ((Control)item2).Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
+                    item2.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);
                 }
                     
                 
@@ -163,7 +163,7 @@ namespace win10settings
             {
                 // GetValue returns null when the DWM key is absent, so ToString throws and the
                 // group is disabled. The "0" default covers only a missing value.
-                if ((Registry.GetValue(keyNameDWM, "ColorPrevalence", "0").ToString()) == "0") rbWindowOff.Select();
+                if (Registry.GetValue(keyNameDWM, "ColorPrevalence", "0").ToString() == "0") rbWindowOff.Select();
                 else rbWindowOn.Select();
             }
             catch { gbColoredTitleBar.Enabled = false; }
@@ -199,8 +199,7 @@ namespace win10settings
                     {
                         // A missing value is created as DWORD 1 before reading, so the radio tagged
                         // "1" is selected.
-                        int DWORDvalue = 1;
-                        reg.SetValue(value, DWORDvalue, Microsoft.Win32.RegistryValueKind.DWord);
+                        reg.SetValue(value, 1, Microsoft.Win32.RegistryValueKind.DWord);
                     }
                     result = reg.GetValue(value).ToString();
                 }
@@ -212,14 +211,14 @@ namespace win10settings
 
                 // Handlers are attached only after the initial selection, so loading does not
                 // write back to the registry.
-                rbOn.CheckedChanged += new System.EventHandler(Rb0_CheckedChanged);
-                rbOff.CheckedChanged += new System.EventHandler(Rb0_CheckedChanged);
+                rbOn.CheckedChanged += new System.EventHandler(rbPersonalize_CheckedChanged);
+                rbOff.CheckedChanged += new System.EventHandler(rbPersonalize_CheckedChanged);
 
             }
             catch { group.Enabled = false; }
         }
 
-        private void Rb0_CheckedChanged(object sender, EventArgs e)
+        private void rbPersonalize_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
@@ -263,7 +262,7 @@ namespace win10settings
             {
                 // Win32 colours are 0x00BBGGRR, so pure red is stored as 0xFF. A missing value
                 // defaults to white, 0xFFFFFF.
-                Color color = ColorTranslator.FromWin32(Convert.ToInt32(Registry.GetValue(keyNameDWM, "AccentColorInactive", (0xFFFFFF))));
+                Color color = ColorTranslator.FromWin32(Convert.ToInt32(Registry.GetValue(keyNameDWM, "AccentColorInactive", 0xFFFFFF)));
                 colorDialog1.Color = color;
                 colorDialog1.FullOpen = true;
                 if (colorDialog1.ShowDialog() == DialogResult.OK)
