@@ -15,7 +15,7 @@ namespace win10settings
     {
         static Properties.Settings savedSettings = Properties.Settings.Default;
         const int languageCount = 20;
-        const int languageFile = 1000;
+        public const int languageFile = 1000;
 
         /// <summary>
         /// Windows release from ReleaseId, e.g. 1809 or 2009; 0 when it can't be read.

@@ -56,7 +56,7 @@ namespace win10settings
         {
             try
             {
-                Form settingsForm = (Form1)Application.OpenForms["Form1"];
+                Form settingsForm = Application.OpenForms["Form1"];
                 this.Location = new Point(settingsForm.Location.X + (settingsForm.Width / 2) - (this.Width / 2), settingsForm.Location.Y + (settingsForm.Height / 2) - (this.Height / 2));
             }
             catch
@@ -149,21 +149,21 @@ namespace win10settings
 
             // Splitting on both CR and LF yields an empty entry between each CRLF pair; those
             // entries have no '=' and are skipped by the count check below.
-            var get = langText.Split(Environment.NewLine.ToCharArray());
-            foreach (string row in get)
+            var lines = langText.Split(Environment.NewLine.ToCharArray());
+            foreach (string line in lines)
             {
                 try
                 {
                     // A line whose text holds a second '=' splits into three or more parts and is
                     // dropped entirely, so a translation may never contain '='.
-                    var get2 = row.Split("=".ToCharArray());
-                    if (get2.Count() != 2)
+                    var parts = line.Split("=".ToCharArray());
+                    if (parts.Count() != 2)
                     {
                         continue;
                     }
 
-                    get2[0] = get2[0].Trim();
-                    int index = getGridIndex(get2[0]);
+                    parts[0] = parts[0].Trim();
+                    int index = getGridIndex(parts[0]);
                     if (index < 0)
                     {
                         continue;
@@ -171,9 +171,9 @@ namespace win10settings
 
                     // A blank value leaves the row at its original text instead of clearing it, so
                     // a key listed with nothing after '=' counts as untranslated.
-                    if (!string.IsNullOrWhiteSpace(get2[1]))
+                    if (!string.IsNullOrWhiteSpace(parts[1]))
                     {
-                        dataGridView1.Rows[index].Cells[editIndex].Value = get2[1].Trim();
+                        dataGridView1.Rows[index].Cells[editIndex].Value = parts[1].Trim();
                     }
                 }
                 catch
@@ -237,13 +237,13 @@ namespace win10settings
         {
             try
             {
-                int id = 30;
-                dataGridView1.Columns[imageIndex].Width = id;
+                int imageWidth = 30;
+                dataGridView1.Columns[imageIndex].Width = imageWidth;
                 // The original column is narrowed by a further image-column width to leave room
                 // for the vertical scroll bar. Example: client width 834 gives 372 for original
                 // and 402 for edit, 30 for the image, 804 in all.
-                dataGridView1.Columns[origIndex].Width = ((this.ClientSize.Width - id) / 2) - id;
-                dataGridView1.Columns[editIndex].Width = (this.ClientSize.Width - id) / 2;
+                dataGridView1.Columns[origIndex].Width = ((this.ClientSize.Width - imageWidth) / 2) - imageWidth;
+                dataGridView1.Columns[editIndex].Width = (this.ClientSize.Width - imageWidth) / 2;
             }
             catch
             {
@@ -408,9 +408,9 @@ namespace win10settings
                     dataGridView1.Rows[rowIndex].Cells[editIndex].Value = Clipboard.GetText().Trim();
                     checkRows();
                     saveMenu.Enabled = true;
-                    // Save and Apply is only offered when the current language setting is 1000;
+                    // Save and Apply is only offered when the current language is the language file;
                     // every place that marks the data changed repeats this check.
-                    if (savedSettings.currentLanguage == 1000)
+                    if (savedSettings.currentLanguage == Form1.languageFile)
                     {
                         saveAndApplyMenu.Enabled = true;
                     }
@@ -470,7 +470,7 @@ namespace win10settings
                 if (editStartValue != (string)dataGridView1[e.ColumnIndex, e.RowIndex].Value)
                 {
                     saveMenu.Enabled = true;
-                    if (savedSettings.currentLanguage == 1000)
+                    if (savedSettings.currentLanguage == Form1.languageFile)
                     {
                         saveAndApplyMenu.Enabled = true;
                     }
@@ -878,7 +878,7 @@ namespace win10settings
             if (change)
             {
                 saveMenu.Enabled = true;
-                if (savedSettings.currentLanguage == 1000)
+                if (savedSettings.currentLanguage == Form1.languageFile)
                 {
                     saveAndApplyMenu.Enabled = true;
                 }
@@ -963,23 +963,23 @@ namespace win10settings
                 {
                     try
                     {
-                        var get = item.Split("=".ToCharArray());
-                        if (get.Count() != 2)
+                        var parts = item.Split("=".ToCharArray());
+                        if (parts.Count() != 2)
                         {
                             continue;
                         }
-                        if (string.IsNullOrWhiteSpace(get[0]) || string.IsNullOrWhiteSpace(get[1]))
+                        if (string.IsNullOrWhiteSpace(parts[0]) || string.IsNullOrWhiteSpace(parts[1]))
                         {
                             continue;
                         }
                         // The duplicate check uses the untrimmed key while Add uses the trimmed
                         // one, so two lines whose keys differ only in spacing make Add throw, and
                         // the inner catch skips the later line.
-                        if (dic.ContainsKey(get[0]))
+                        if (dic.ContainsKey(parts[0]))
                         {
                             continue;
                         }
-                        dic.Add(get[0].Trim(), get[1].Trim());
+                        dic.Add(parts[0].Trim(), parts[1].Trim());
                     }
                     catch
                     {
@@ -1013,7 +1013,7 @@ namespace win10settings
                 if (count > 0)
                 {
                     saveMenu.Enabled = true;
-                    if (savedSettings.currentLanguage == 1000)
+                    if (savedSettings.currentLanguage == Form1.languageFile)
                     {
                         saveAndApplyMenu.Enabled = true;
                     }

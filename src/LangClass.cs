@@ -48,18 +48,18 @@ namespace win10settings
                 case 17: langText = Properties.Resources.win10settings_lang_zhcn; break;
                 case 18: langText = Properties.Resources.win10settings_lang_el; break;
                 case 19: langText = Properties.Resources.win10settings_lang_cs; break;
-                case 1000:
+                case Form1.languageFile:
                     if (File.Exists(languageFileFullPath)) langText = File.ReadAllText(languageFileFullPath);
                     break;
             }
 
             // Read as FormTranslate.addData reads it: "key = value" lines, a line with a second
             // '=' or a blank value is skipped.
-            foreach (string row in langText.Split(System.Environment.NewLine.ToCharArray()))
+            foreach (string line in langText.Split(System.Environment.NewLine.ToCharArray()))
             {
-                string[] get = row.Split('=');
-                if (get.Length != 2 || string.IsNullOrWhiteSpace(get[1])) continue;
-                DictClass.langDict[get[0].Trim()] = get[1].Trim();
+                string[] parts = line.Split('=');
+                if (parts.Length != 2 || string.IsNullOrWhiteSpace(parts[1])) continue;
+                DictClass.langDict[parts[0].Trim()] = parts[1].Trim();
             }
         }
 
